@@ -198,6 +198,9 @@ namespace Twinpl
             panel4.Controls.Remove(exp);
             tcTargetFolders.TabPages.Remove(this.tcTargetFolders.SelectedTab);
             tcTargetFolders.SelectedIndex = selInd;
+            // An index that stays the same raises no SelectedIndexChanged, yet the following tab's
+            // browser must be shown.
+            tcTargetFolders_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         //##############################################################################
@@ -604,7 +607,7 @@ namespace Twinpl
             // Hides the browser of the tab that was just left. All browsers are docked to fill
             // panel4, so only the selected one may stay visible. Index 0 has no browser, which is
             // why it is excluded.
-            if(0<CurrentTabPageIndex && (CurrentTabPageIndex-1 < ExplorerList.Count-1))
+            if(0<CurrentTabPageIndex && (CurrentTabPageIndex-1 < ExplorerList.Count) && CurrentTabPageIndex != tcTargetFolders.SelectedIndex)
             {
                 var tempExp = ExplorerList[CurrentTabPageIndex - 1];
                 tempExp.Visible = false;
