@@ -107,6 +107,23 @@ namespace Twinpl.Tests
             Get<TextBox>(textBox).Text = text;
         }
 
+        /// <summary>
+        /// Types a path into the left (1) or the tab's (2) path box and presses its Go button.
+        /// </summary>
+        public void Go(int side, string path)
+        {
+            Type("tbPath" + side, path);
+            Click("btnFolderGo" + side);
+        }
+
+        public static void SelectRow(ListView list, int index)
+        {
+            foreach (ListViewItem row in list.Items)
+            {
+                row.Selected = row.Index == index;
+            }
+        }
+
         public ExplorerBrowser Left
         {
             get { return Get<ExplorerBrowser>("explorerBrowser1"); }
