@@ -7,6 +7,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.WindowsAPICodePack.Controls.WindowsForms;
+using Xunit;
 
 namespace Twinpl.Tests
 {
@@ -21,24 +22,40 @@ namespace Twinpl.Tests
 
         public readonly MainForm Form;
 
+        private bool answering;
+        private readonly List<string> unexpectedDialogs = new List<string>();
+
+        /// <summary>
+        /// Runs a test against a newly started form. A dialog that the test does not answer is
+        /// closed and fails the test, so that a test never hangs on one.
+        /// </summary>
         public static void Run(Action<AppDriver> test)
         {
             Exception error = null;
             var thread = new Thread(() =>
             {
                 var form = new MainForm();
-                try
+                AppDriver app = null;
+                using (var guard = new System.Windows.Forms.Timer { Interval = 1000 })
                 {
-                    test(new AppDriver(form));
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                finally
-                {
-                    form.Close();
-                    form.Dispose();
+                    try
+                    {
+                        app = new AppDriver(form);
+                        guard.Tick += (s, e) => app.CloseUnexpectedDialog();
+                        guard.Start();
+                        test(app);
+                        Assert.Empty(app.unexpectedDialogs);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    finally
+                    {
+                        guard.Stop();
+                        form.Close();
+                        form.Dispose();
+                    }
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -59,6 +76,22 @@ namespace Twinpl.Tests
             PumpUntil(() => shown);
         }
 
+        private Form OpenDialog()
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+        }
+
+        private void CloseUnexpectedDialog()
+        {
+            var dialog = OpenDialog();
+            if (dialog != null && !answering)
+            {
+                var text = dialog.GetType().GetField("msgbox_text", Members);
+                unexpectedDialogs.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
+                dialog.DialogResult = DialogResult.Cancel;
+            }
+        }
+
         public static string DesktopPath
         {
             get { return Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory); }
@@ -66,7 +99,12 @@ namespace Twinpl.Tests
 
         public static object Field(object owner, string name)
         {
-            return owner.GetType().GetField(name, Members).GetValue(owner);
+            var type = owner.GetType();
+            while (type.GetField(name, Members) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, Members).GetValue(owner);
         }
 
         public T Get<T>(string name)
@@ -196,11 +234,12 @@ namespace Twinpl.Tests
         public bool WithDialog(Action action, Action<Form> answer)
         {
             bool answered = false;
+            answering = true;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+                    var dialog = OpenDialog();
                     if (dialog != null && !answered)
                     {
                         answered = true;
@@ -211,6 +250,7 @@ namespace Twinpl.Tests
                 timer.Start();
                 action();
             }
+            answering = false;
             return answered;
         }
 

@@ -23,9 +23,13 @@ namespace Twinpl.Tests
             };
             using (var process = Process.Start(info))
             {
-                string output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(60000), "the program did not close");
-                return output.Split('\n').Select(line => line.TrimEnd('\r')).Where(line => line.Contains("=")).ToArray();
+                var output = process.StandardOutput.ReadToEndAsync();
+                if (!process.WaitForExit(60000))
+                {
+                    process.Kill();
+                    Assert.Fail("the program did not close");
+                }
+                return output.Result.Split('\n').Select(line => line.TrimEnd('\r')).Where(line => line.Contains("=")).ToArray();
             }
         }
 
