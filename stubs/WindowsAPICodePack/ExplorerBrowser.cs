@@ -16,7 +16,6 @@ namespace Microsoft.WindowsAPICodePack.Controls
 
     public enum PaneVisibilityState
     {
-        Show,
         Hide
     }
 
@@ -150,7 +149,6 @@ namespace Microsoft.WindowsAPICodePack.Controls.WindowsForms
             Directory.GetFileSystemEntries(folder.ParsingName);
             watcher.EnableRaisingEvents = false;
             watcher.Path = folder.ParsingName;
-            itemsView.Items.Clear();
             itemsView.Tag = folder;
             ListItems();
             watcher.EnableRaisingEvents = true;
