@@ -137,6 +137,38 @@ static int copy_file(const char *from, const char *to, mode_t mode)
     return 0;
 }
 
+/*
+ * Calls visit for each entry of the folder dir but . and .., with the entry's path and, where to is
+ * given, the path of the same name in to. Returns -1 when the folder can't be read or a visit fails.
+ */
+static int each_child(const char *dir, const char *to, int (*visit)(const char *, const char *))
+{
+    DIR *d = opendir(dir);
+    if (d == NULL)
+    {
+        return -1;
+    }
+    int result = 0;
+    struct dirent *entry;
+    while ((entry = readdir(d)) != NULL)
+    {
+        if (strcmp(entry->d_name, ".") == 0 || strcmp(entry->d_name, "..") == 0)
+        {
+            continue;
+        }
+        char *child = join_path(dir, entry->d_name);
+        char *childTo = to == NULL ? NULL : join_path(to, entry->d_name);
+        if (visit(child, childTo) != 0)
+        {
+            result = -1;
+        }
+        free(child);
+        free(childTo);
+    }
+    closedir(d);
+    return result;
+}
+
 /* Copies a file, a symbolic link or a folder with all it holds; to must not exist yet. */
 static int copy_tree(const char *from, const char *to)
 {
@@ -164,33 +196,11 @@ static int copy_tree(const char *from, const char *to)
     {
         return -1;
     }
-    DIR *dir = opendir(from);
-    if (dir == NULL)
-    {
-        return -1;
-    }
-    int result = 0;
-    struct dirent *entry;
-    while ((entry = readdir(dir)) != NULL)
-    {
-        if (strcmp(entry->d_name, ".") == 0 || strcmp(entry->d_name, "..") == 0)
-        {
-            continue;
-        }
-        char *childFrom = join_path(from, entry->d_name);
-        char *childTo = join_path(to, entry->d_name);
-        if (copy_tree(childFrom, childTo) != 0)
-        {
-            result = -1;
-        }
-        free(childFrom);
-        free(childTo);
-    }
-    closedir(dir);
-    return result;
+    return each_child(from, to, copy_tree);
 }
 
-static int remove_tree(const char *path)
+/* Deletes a file, a symbolic link or a folder with all it holds; the second path is not used. */
+static int remove_tree(const char *path, const char *unused)
 {
     struct stat st;
     if (lstat(path, &st) != 0)
@@ -201,28 +211,7 @@ static int remove_tree(const char *path)
     {
         return unlink(path);
     }
-    DIR *dir = opendir(path);
-    if (dir == NULL)
-    {
-        return -1;
-    }
-    int result = 0;
-    struct dirent *entry;
-    while ((entry = readdir(dir)) != NULL)
-    {
-        if (strcmp(entry->d_name, ".") == 0 || strcmp(entry->d_name, "..") == 0)
-        {
-            continue;
-        }
-        char *child = join_path(path, entry->d_name);
-        if (remove_tree(child) != 0)
-        {
-            result = -1;
-        }
-        free(child);
-    }
-    closedir(dir);
-    return result == 0 ? rmdir(path) : -1;
+    return each_child(path, NULL, remove_tree) == 0 ? rmdir(path) : -1;
 }
 
 /* Copies or moves one item into the folder toDir under its own name. */
@@ -265,7 +254,7 @@ static int operate(uint32_t func, const char *from, const char *toDir)
         result = copy_tree(from, to);
         if (result == 0)
         {
-            result = remove_tree(from);
+            result = remove_tree(from, NULL);
         }
     }
     else
