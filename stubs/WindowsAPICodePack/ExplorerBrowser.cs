@@ -138,29 +138,26 @@ namespace Microsoft.WindowsAPICodePack.Controls.WindowsForms
         /// </summary>
         public override void Refresh()
         {
-            ListItems();
+            ListItems(itemsView.Tag as ShellObject);
             base.Refresh();
         }
 
         private void ShowFolder(ShellObject folder)
         {
-            // Reading the folder first lets a file or an unreadable folder fail before anything
-            // changes.
-            Directory.GetFileSystemEntries(folder.ParsingName);
+            // A file or an unreadable folder fails here, before anything changes.
+            ListItems(folder);
             watcher.EnableRaisingEvents = false;
             watcher.Path = folder.ParsingName;
-            itemsView.Tag = folder;
-            ListItems();
             watcher.EnableRaisingEvents = true;
         }
 
         /// <summary>
-        /// Fills the list with the folders and then the files of the shown folder, each sorted by
-        /// name, and keeps the selection of the items that are still there.
+        /// Fills the list with the folders and then the files of a folder, each sorted by name, and
+        /// keeps the selection of the items that are still there. The folder is read before the
+        /// list changes; the list then shows it.
         /// </summary>
-        private void ListItems()
+        private void ListItems(ShellObject folder)
         {
-            var folder = itemsView.Tag as ShellObject;
             if (folder == null)
             {
                 return;
@@ -184,6 +181,7 @@ namespace Microsoft.WindowsAPICodePack.Controls.WindowsForms
             itemsView.Items.Clear();
             itemsView.Items.AddRange(rows.ToArray());
             itemsView.EndUpdate();
+            itemsView.Tag = folder;
         }
 
         private static T[] Sorted<T>(T[] infos) where T : FileSystemInfo
@@ -205,7 +203,7 @@ namespace Microsoft.WindowsAPICodePack.Controls.WindowsForms
         {
             try
             {
-                ListItems();
+                ListItems(itemsView.Tag as ShellObject);
             }
             catch (IOException)
             {
