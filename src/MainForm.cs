@@ -1032,12 +1032,12 @@ namespace Twinpl
             // ファイルのリストを取得
             var filePaths = (string[])e.Data.GetData(DataFormats.FileDrop);
             ExplorerBrowser expFrom;
-            ExplorerBrowser expSelf = ExplorerList[tcTargetFolders.SelectedIndex - 1];
+            ExplorerBrowser expSelf = tcTargetFolders.SelectedIndex > 0 ? ExplorerList[tcTargetFolders.SelectedIndex - 1] : null;
             if (CompareSelectedFiles(filePaths, explorerBrowser1))
             {
                 expFrom = explorerBrowser1;
             }
-            else if (CompareSelectedFiles(filePaths, expSelf))
+            else if (expSelf != null && CompareSelectedFiles(filePaths, expSelf))
             {
                 expFrom = ExplorerList[tcTargetFolders.SelectedIndex - 1];
             }

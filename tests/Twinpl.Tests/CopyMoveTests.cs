@@ -123,6 +123,7 @@ namespace Twinpl.Tests
                 string two = temp.Folder("two");
                 string a = temp.File("left/a.txt");
                 string b = temp.File("left/b.txt");
+                string c = temp.File("left/c.txt");
                 AppDriver.Run(app =>
                 {
                     app.Go(1, left);
@@ -146,6 +147,10 @@ namespace Twinpl.Tests
                     app.Call("lvFolderList_DragDrop", app.FolderList, drop);
                     Assert.True(File.Exists(Path.Combine(two, "b.txt")));
                     Assert.False(File.Exists(b));
+
+                    AppDriver.Select(app.Left, "c.txt");
+                    app.Call("tcTargetFolders_DragDrop", app.TabControl, Drop(app.TabControl, header, c));
+                    Assert.True(File.Exists(Path.Combine(one, "c.txt")));
                 });
             }
         }
