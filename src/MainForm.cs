@@ -967,6 +967,13 @@ namespace Twinpl
             // The target comes from the selection just set above, and row index equals
             // ExplorerList index.
             var exp = ExplorerList[lvFolderList.SelectedIndices[0]];
+            // What is copied or moved is the left browser's selection, so the drop must be it.
+            if (!CompareSelectedFiles((string[])e.Data.GetData(DataFormats.FileDrop), explorerBrowser1))
+            {
+                MessageBox.Show("選択されたファイルが取得できませんでした。", "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {

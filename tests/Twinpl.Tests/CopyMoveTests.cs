@@ -124,6 +124,7 @@ namespace Twinpl.Tests
                 string a = temp.File("left/a.txt");
                 string b = temp.File("left/b.txt");
                 string c = temp.File("left/c.txt");
+                string elsewhere = temp.File("elsewhere.txt");
                 AppDriver.Run(app =>
                 {
                     app.Go(1, left);
@@ -148,7 +149,14 @@ namespace Twinpl.Tests
                     Assert.True(File.Exists(Path.Combine(two, "b.txt")));
                     Assert.False(File.Exists(b));
 
+                    // Files from another window are not the left selection, which stays where it is.
                     AppDriver.Select(app.Left, "c.txt");
+                    drop = Drop(app.FolderList, app.FolderList.Items[1].Bounds, elsewhere);
+                    Assert.Equal("選択されたファイルが取得できませんでした。",
+                        app.MessageBoxText(() => app.Call("lvFolderList_DragDrop", app.FolderList, drop)));
+                    Assert.True(File.Exists(c));
+                    Assert.True(File.Exists(elsewhere));
+
                     app.Call("tcTargetFolders_DragDrop", app.TabControl, Drop(app.TabControl, header, c));
                     Assert.True(File.Exists(Path.Combine(one, "c.txt")));
                 });
