@@ -1123,7 +1123,7 @@ namespace Twinpl
             }
 
             [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
-            private static extern int SHFileOperation([In] ref SHFILEOPSTRUCT lpFileOp);
+            private static extern int SHFileOperation(ref SHFILEOPSTRUCT lpFileOp);
             /// <summary>
             /// This single static struct is reused by every call, so fields set by one call remain
             /// for the next unless they are overwritten here.
@@ -1153,6 +1153,7 @@ namespace Twinpl
                     _SourceFiles += s;
                     _SourceFiles += "\0";   //　区切りのnullを最後につける
                 }
+                bool failed = false;
                 try
                 {
                     _ShFile.wFunc = (moveMode) ? FO_Func.FO_MOVE : FO_Func.FO_COPY;
@@ -1161,15 +1162,20 @@ namespace Twinpl
                     // own progress and conflict dialogs.
                     _ShFile.fFlags = 0x0040;
                     _ShFile.pFrom = _SourceFiles;
-                    _ShFile.pTo = targetDir;
+                    // The destination, too, must end in a double null.
+                    _ShFile.pTo = targetDir + "\0";
                     // Any shell-level failure comes back only as the return value and
-                    // fAnyOperationsAborted. The catch below sees marshalling errors only, not a
-                    // failed copy or move.
-                    SHFileOperation(ref _ShFile);
+                    // fAnyOperationsAborted, and is thrown below so that the caller reports it. The
+                    // catch below sees marshalling errors only.
+                    failed = SHFileOperation(ref _ShFile) != 0 || _ShFile.fAnyOperationsAborted;
                 }
                 catch (Exception e)
                 {
                     MessageBox.Show(e.Message);
+                }
+                if (failed)
+                {
+                    throw new Exception((moveMode ? "移動" : "コピー") + "に失敗しました。");
                 }
             }
         }
