@@ -196,6 +196,7 @@ namespace Twinpl
             ExplorerBrowser exp = ExplorerList[tcTargetFolders.SelectedIndex - 1];
             ExplorerList.RemoveAt(tcTargetFolders.SelectedIndex - 1);
             panel4.Controls.Remove(exp);
+            exp.Dispose();
             tcTargetFolders.TabPages.Remove(this.tcTargetFolders.SelectedTab);
             tcTargetFolders.SelectedIndex = selInd;
             // An index that stays the same raises no SelectedIndexChanged, yet the following tab's
@@ -733,6 +734,7 @@ namespace Twinpl
             }
             int ind = this.lvFolderList.SelectedIndices[0];
             this.tcTargetFolders.TabPages.RemoveAt(ind + 1);
+            ExplorerList[ind].Dispose();
             ExplorerList.RemoveAt(ind);
             CreateFolderList();
         }
