@@ -563,8 +563,12 @@ namespace Twinpl
         //##############################################################################
         private void explorerBrowser2_NavigationComplete(object sender, NavigationCompleteEventArgs e)
         {
-            // Uses the selected tab's browser, which is correct only while navigation completes in
-            // the visible tab.
+            // Uses the selected tab's browser. A navigation that completes in another tab, or while
+            // the list tab is shown, is left for SelectedIndexChanged to show when its tab is chosen.
+            if (tcTargetFolders.SelectedIndex <= 0 || ExplorerList[tcTargetFolders.SelectedIndex - 1] != sender)
+            {
+                return;
+            }
             ExplorerBrowser exp = ExplorerList[tcTargetFolders.SelectedIndex - 1];
             DisplayCurrentPath(exp, tbPath2, this.tcTargetFolders.SelectedTab);
             this.btnPrev2.Enabled = exp.NavigationLog.CanNavigateBackward;
