@@ -248,6 +248,11 @@ namespace Twinpl
             
             foreach (ExplorerBrowser exp in ExplorerList)
             {
+                // A tab whose navigation has not completed has no location yet and is left out.
+                if (exp.NavigationLog.CurrentLocation == null)
+                {
+                    continue;
+                }
                 sw.WriteLine(exp.NavigationLog.CurrentLocation.ParsingName);
             }
             sw.Close();
