@@ -108,7 +108,8 @@ namespace Twinpl
             for (int ind = 0; ind < ExplorerList.Count; ind++)
             {
                 ExplorerBrowser exp = ExplorerList[ind];
-                string curPath = exp.NavigationLog.CurrentLocation.ParsingName;
+                // A tab whose navigation has not completed has no location yet and shows no path.
+                string curPath = exp.NavigationLog.CurrentLocation == null ? "" : exp.NavigationLog.CurrentLocation.ParsingName;
                 if (curPath.StartsWith(@"::"))
                 {
                     curPath = exp.NavigationLog.CurrentLocation.Name;
@@ -406,6 +407,11 @@ namespace Twinpl
         void CopyMoveOperation2(ExplorerBrowser fromExp, ExplorerBrowser toExp, bool moveMode)
         {
             string kind = moveMode ? "移動" : "コピー";
+            // A tab whose navigation has not completed has no folder yet, so nothing is done.
+            if (fromExp.NavigationLog.CurrentLocation == null || toExp.NavigationLog.CurrentLocation == null)
+            {
+                return;
+            }
             // Copying or moving into the same folder is refused before any work starts.
             if (fromExp.NavigationLog.CurrentLocation.ParsingName == toExp.NavigationLog.CurrentLocation.ParsingName)
             {
@@ -809,7 +815,15 @@ namespace Twinpl
             {
                 return;
             }
-            LoadFile(openFileDialog.FileName);
+            try
+            {
+                LoadFile(openFileDialog.FileName);
+            }
+            catch (Exception ex)
+            {
+                // The work is loaded up to the tab whose folder is gone.
+                MessageBox.Show("指定されたフォルダが存在しません。");
+            }
         }
 
         //##############################################################################

@@ -228,30 +228,30 @@ namespace Twinpl.Tests
         }
 
         /// <summary>
-        /// Runs an action that opens a modal dialog and answers the dialog once it shows; tells
-        /// whether one was shown.
+        /// Runs an action that opens modal dialogs one after another and answers each in turn once
+        /// it shows; tells whether all were shown.
         /// </summary>
-        public bool WithDialog(Action action, Action<Form> answer)
+        public bool WithDialog(Action action, params Action<Form>[] answers)
         {
-            bool answered = false;
+            int answered = 0;
+            Form last = null;
             answering = true;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     var dialog = OpenDialog();
-                    if (dialog != null && !answered)
+                    if (dialog != null && dialog != last && answered < answers.Length)
                     {
-                        answered = true;
-                        timer.Stop();
-                        answer(dialog);
+                        last = dialog;
+                        answers[answered++](dialog);
                     }
                 };
                 timer.Start();
                 action();
             }
             answering = false;
-            return answered;
+            return answered == answers.Length;
         }
 
         /// <summary>

@@ -49,5 +49,35 @@ namespace Twinpl.Tests
                 });
             }
         }
+
+        [Fact]
+        public void A_work_naming_a_removed_folder_opens_up_to_it_and_its_empty_tab_breaks_nothing()
+        {
+            using (var temp = new TempFolder())
+            {
+                string left = temp.Folder("left");
+                string one = temp.Folder("one");
+                temp.File("left/a.txt");
+                string work = temp.File("work.twnpl", left + "\n" + one + "\n" + Path.Combine(temp.Path, "gone") + "\n" + left + "\n");
+                AppDriver.Run(app =>
+                {
+                    string message = null;
+                    Assert.True(app.WithDialog(() => app.Click("btnFileOpen"), dialog => ChooseFile(dialog, work), box =>
+                    {
+                        message = (string)AppDriver.Field(box, "msgbox_text");
+                        box.DialogResult = DialogResult.OK;
+                    }));
+                    Assert.Equal("指定されたフォルダが存在しません。", message);
+                    Assert.Equal(one, AppDriver.PathOf(app.Browsers[0]));
+                    Assert.Equal(2, app.Browsers.Count);
+
+                    AppDriver.Select(app.Left, "a.txt");
+                    app.Click("tsbCopy");
+                    Assert.Empty(Directory.GetFiles(one));
+                    app.Click("tsbFolderList");
+                    Assert.Equal(new[] { one, "" }, app.FolderList.Items.Cast<ListViewItem>().Select(row => row.SubItems[1].Text));
+                });
+            }
+        }
     }
 }
